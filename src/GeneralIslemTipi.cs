@@ -1,0 +1,19 @@
+using Telvenor.Model.General;
+using System.ComponentModel.DataAnnotations.Schema;
+
+[Table("TblGeneralIslemTipi")]
+public class GeneralIslemTipi : ModelCoreBase
+{
+    /// <summary>
+    /// Entity mapped to TblGeneralIslemTipi; key and audit columns come from ModelCoreBase.
+    /// </summary>
+    public long IslemTipiId { get; set; }
+
+    public string IslemTipi { get; set; }
+
+    public bool IslemSeriGoster { get; set; }
+    /// <summary>
+    /// Null leaves the transaction type unbound to any application.
+    /// </summary>
+    public Guid? ApplicationGuid { get; set; }
+}
