@@ -1,12 +1,12 @@
 using Telvenor.Model.General;
 using System.ComponentModel.DataAnnotations.Schema;
 
+/// <summary>
+/// Entity mapped to TblGeneralIslemTipi; key and audit columns come from ModelCoreBase.
+/// </summary>
 [Table("TblGeneralIslemTipi")]
 public class GeneralIslemTipi : ModelCoreBase
 {
-    /// <summary>
-    /// Entity mapped to TblGeneralIslemTipi; key and audit columns come from ModelCoreBase.
-    /// </summary>
     public long IslemTipiId { get; set; }
 
     public string IslemTipi { get; set; }

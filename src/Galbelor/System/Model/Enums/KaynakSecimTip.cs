@@ -1,10 +1,10 @@
 namespace Galbelor.System.Model.Enums
 {
+    /// <summary>
+    /// Values are explicit, so reordering keeps stored numbers stable.
+    /// </summary>
     public enum KaynakSecimTip
     {
-        /// <summary>
-        /// Values are explicit, so reordering keeps stored numbers stable.
-        /// </summary>
         Ilk = 0,
         Toplam = 1,
         Sayi = 2,
